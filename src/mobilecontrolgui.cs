@@ -1,0 +1,42 @@
+using System;
+using UnityEngine;
+/// <summary>
+/// Touch-control hint that starts at 0.25 alpha, holds for 1.25 seconds, then fades out at 0.5 per
+/// second and destroys itself.
+/// </summary>
+[Serializable]
+public class mobilecontrolgui : MonoBehaviour
+{
+	private float lifeCounter;
+	public virtual void Start()
+	{
+		float num = 0.25f;
+		Color color = GetComponent<SpriteRenderer>().color;
+		float num2;
+		color.a = num2 = num;
+		Color color2;
+		GetComponent<SpriteRenderer>().color = color2 = color;
+	}
+	public virtual void Update()
+	{
+		lifeCounter += Time.deltaTime;
+		if (!(lifeCounter <= 1.25f))
+		{
+			float num = GetComponent<SpriteRenderer>().color.a - Time.deltaTime / 2;
+			Color color = GetComponent<SpriteRenderer>().color;
+			float num2;
+			color.a = num2 = num;
+			Color color2;
+			GetComponent<SpriteRenderer>().color = color2 = color;
+		}
+		if (!(GetComponent<SpriteRenderer>().color.a > 0))
+		{
+			// Alpha 0.25 takes about 0.5 seconds to reach 0, so the object lives about 1.75
+			// seconds in all.
+			UnityEngine.Object.Destroy(gameObject);
+		}
+	}
+	public virtual void Main()
+	{
+	}
+}
