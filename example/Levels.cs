@@ -103,8 +103,11 @@ public static class Levels
 		{
 			Make("rate_button", buttons, typeof(Animator));
 			Area("rateGUI", buttons);
-			Area("plusGUI", buttons);
-			Area("minusGUI", buttons).SetActive(false);
+			float plus = Area("plusGUI", buttons).GetComponent<GUIElement>().x;
+			// The minus button takes the plus button's place, as the script swaps them.
+			GameObject minus = Area("minusGUI", buttons);
+			minus.GetComponent<GUIElement>().x = plus;
+			minus.SetActive(false);
 			Make("share_block", buttons, typeof(Animator));
 			GameObject share = Hidden("share_buttons", buttons);
 			Make("retweet_button", share, typeof(Animator));

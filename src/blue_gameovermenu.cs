@@ -57,7 +57,7 @@ public class blue_gameovermenu : MonoBehaviour
 					minusGUI.SetActive(true);
 					share_block.GetComponent<Animator>().Play("move_down");
 				}
-				if (((UnityEngine.Object)guiSelect.HitTest(Input.mousePosition)).name == "minusGUI")
+				else if (((UnityEngine.Object)guiSelect.HitTest(Input.mousePosition)).name == "minusGUI")
 				{
 					share_buttons.SetActive(false);
 					minusGUI.SetActive(false);
