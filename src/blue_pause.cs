@@ -52,7 +52,10 @@ public class blue_pause : MonoBehaviour
 						pause_menuGUI.SetActive(true);
 						// The player is deactivated as well as stopped by timeScale, and it is
 						// activated again only on resume.
-						player.SetActive(false);
+						if ((UnityEngine.Object)player != (UnityEngine.Object)null)
+						{
+							player.SetActive(false);
+						}
 						Time.timeScale = 0;
 						paused = true;
 					}
@@ -97,7 +100,10 @@ public class blue_pause : MonoBehaviour
 						flash.GetComponent<SpriteRenderer>().enabled = false;
 						pause_menu.SetActive(false);
 						pause_menuGUI.SetActive(false);
-						player.SetActive(true);
+						if ((UnityEngine.Object)player != (UnityEngine.Object)null)
+						{
+							player.SetActive(true);
+						}
 						Time.timeScale = 1;
 						paused = false;
 					}

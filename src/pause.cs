@@ -46,7 +46,10 @@ public class pause : MonoBehaviour
 						flash.GetComponent<SpriteRenderer>().enabled = true;
 						pause_menu.SetActive(true);
 						pause_menuGUI.SetActive(true);
-						player.SetActive(false);
+						if ((UnityEngine.Object)player != (UnityEngine.Object)null)
+						{
+							player.SetActive(false);
+						}
 						Time.timeScale = 0;
 						paused = true;
 					}
@@ -88,7 +91,10 @@ public class pause : MonoBehaviour
 						flash.GetComponent<SpriteRenderer>().enabled = false;
 						pause_menu.SetActive(false);
 						pause_menuGUI.SetActive(false);
-						player.SetActive(true);
+						if ((UnityEngine.Object)player != (UnityEngine.Object)null)
+						{
+							player.SetActive(true);
+						}
 						Time.timeScale = 1;
 						paused = false;
 					}
