@@ -25,8 +25,6 @@ public class blue_pause : MonoBehaviour
 	}
 	public virtual void Update()
 	{
-		// Constant true, used only to compare paused against it.
-		bool flag = true;
 		if (Input.GetMouseButtonDown(0) || Input.touchCount > 0 && !touching)
 		{
 			touching = true;
@@ -66,7 +64,7 @@ public class blue_pause : MonoBehaviour
 					string text = Application.loadedLevelName;
 					// Time scale must go back to 1 before loading, because Time.timeScale is not
 					// reset by a scene load and the new run would start frozen.
-					if (paused == flag)
+					if (paused)
 					{
 						pause_button.SetActive(true);
 						pause_menu.SetActive(false);
@@ -79,7 +77,7 @@ public class blue_pause : MonoBehaviour
 				if (((UnityEngine.Object)guiSelect.HitTest(Input.mousePosition)).name == "p_homeGUI")
 				{
 					p_home_button.GetComponent<Animator>().Play("home_pressed");
-					if (paused == flag)
+					if (paused)
 					{
 						pause_button.SetActive(true);
 						pause_menu.SetActive(false);
@@ -92,7 +90,7 @@ public class blue_pause : MonoBehaviour
 				if (((UnityEngine.Object)guiSelect.HitTest(Input.mousePosition)).name == "p_startGUI")
 				{
 					p_start_button.GetComponent<Animator>().Play("start_button_pressed");
-					if (paused == flag)
+					if (paused)
 					{
 						pause_button.SetActive(true);
 						// Resume hides the flash; replay and home leave it alone because the scene

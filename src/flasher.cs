@@ -32,8 +32,7 @@ public class flasher : MonoBehaviour
 	}
 	public virtual void Update()
 	{
-		bool flag = true;
-		if (isMenu != flag)
+		if (!isMenu)
 		{
 			if (!(GetComponent<SpriteRenderer>().color.a <= 0) && !gameOver)
 			{
@@ -46,7 +45,7 @@ public class flasher : MonoBehaviour
 				Color color2;
 				GetComponent<SpriteRenderer>().color = color2 = color;
 			}
-			if (!(GetComponent<SpriteRenderer>().color.a <= 0.35f) && gameOver == flag)
+			if (!(GetComponent<SpriteRenderer>().color.a <= 0.35f) && gameOver)
 			{
 				float num3 = GetComponent<SpriteRenderer>().color.a - Time.deltaTime / 2;
 				Color color3 = GetComponent<SpriteRenderer>().color;
@@ -57,7 +56,7 @@ public class flasher : MonoBehaviour
 			}
 			// The renderer is turned off once alpha reaches 0 and turned on again if something
 			// raises alpha, except after game over.
-			if (!(GetComponent<SpriteRenderer>().color.a > 0) && GetComponent<SpriteRenderer>().enabled == flag && !gameOver)
+			if (!(GetComponent<SpriteRenderer>().color.a > 0) && GetComponent<SpriteRenderer>().enabled && !gameOver)
 			{
 				GetComponent<SpriteRenderer>().enabled = false;
 			}

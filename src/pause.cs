@@ -25,7 +25,6 @@ public class pause : MonoBehaviour
 	}
 	public virtual void Update()
 	{
-		bool flag = true;
 		if (Input.GetMouseButtonDown(0) || Input.touchCount > 0 && !touching)
 		{
 			touching = true;
@@ -58,7 +57,7 @@ public class pause : MonoBehaviour
 				{
 					p_replay_button.GetComponent<Animator>().Play("replay_pressed");
 					string text = Application.loadedLevelName;
-					if (paused == flag)
+					if (paused)
 					{
 						pause_button.SetActive(true);
 						pause_menu.SetActive(false);
@@ -71,7 +70,7 @@ public class pause : MonoBehaviour
 				if (((UnityEngine.Object)guiSelect.HitTest(Input.mousePosition)).name == "p_homeGUI")
 				{
 					p_home_button.GetComponent<Animator>().Play("home_pressed");
-					if (paused == flag)
+					if (paused)
 					{
 						pause_button.SetActive(true);
 						pause_menu.SetActive(false);
@@ -85,7 +84,7 @@ public class pause : MonoBehaviour
 				if (((UnityEngine.Object)guiSelect.HitTest(Input.mousePosition)).name == "p_startGUI")
 				{
 					p_start_button.GetComponent<Animator>().Play("start_button_pressed");
-					if (paused == flag)
+					if (paused)
 					{
 						pause_button.SetActive(true);
 						flash.GetComponent<SpriteRenderer>().enabled = false;
@@ -104,7 +103,7 @@ public class pause : MonoBehaviour
 		else if (Input.GetKeyDown("p") && (UnityEngine.Object)player != (UnityEngine.Object)null)
 		{
 			p_start_button.GetComponent<Animator>().Play("start_button_pressed");
-			if (paused == flag)
+			if (paused)
 			{
 				pause_button.SetActive(true);
 				flash.GetComponent<SpriteRenderer>().enabled = false;
@@ -142,7 +141,7 @@ public class pause : MonoBehaviour
 		else if (Input.GetKeyDown("r"))
 		{
 			p_replay_button.GetComponent<Animator>().Play("replay_pressed");
-			if (paused == flag)
+			if (paused)
 			{
 				pause_button.SetActive(true);
 				pause_menu.SetActive(false);
@@ -156,7 +155,7 @@ public class pause : MonoBehaviour
 		else if (Input.GetKeyDown("h"))
 		{
 			p_home_button.GetComponent<Animator>().Play("home_pressed");
-			if (paused == flag)
+			if (paused)
 			{
 				pause_button.SetActive(true);
 				pause_menu.SetActive(false);
