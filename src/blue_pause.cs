@@ -39,12 +39,9 @@ public class blue_pause : MonoBehaviour
 					{
 						pause_button.SetActive(false);
 						// The flash sprite is dimmed to half alpha behind the pause menu.
-						float num = 0.5f;
 						Color color = flash.GetComponent<SpriteRenderer>().color;
-						float num2;
-						color.a = num2 = num;
-						Color color2;
-						flash.GetComponent<SpriteRenderer>().color = color2 = color;
+						color.a = 0.5f;
+						flash.GetComponent<SpriteRenderer>().color = color;
 						flash.GetComponent<SpriteRenderer>().enabled = true;
 						pause_menu.SetActive(true);
 						pause_menuGUI.SetActive(true);

@@ -15,12 +15,9 @@ public class cameravelocity : MonoBehaviour
 	}
 	public virtual void Update()
 	{
-		float num = speed;
 		Vector3 velocity = GetComponent<Rigidbody>().velocity;
-		float num2;
-		velocity.x = num2 = num;
-		Vector3 velocity2;
-		GetComponent<Rigidbody>().velocity = velocity2 = velocity;
+		velocity.x = speed;
+		GetComponent<Rigidbody>().velocity = velocity;
 	}
 	public virtual void receiveSpeed(float theSpeed)
 	{

@@ -23,12 +23,9 @@ public class flasher : MonoBehaviour
 		{
 			isMenu = true;
 		}
-		float num = 0.5f;
 		Color color = GetComponent<SpriteRenderer>().color;
-		float num2;
-		color.a = num2 = num;
-		Color color2;
-		GetComponent<SpriteRenderer>().color = color2 = color;
+		color.a = 0.5f;
+		GetComponent<SpriteRenderer>().color = color;
 	}
 	public virtual void Update()
 	{
@@ -38,21 +35,15 @@ public class flasher : MonoBehaviour
 			{
 				// Alpha falls by half a unit per second, so 0.5 reaches 0 in about one second; the
 				// value can dip slightly below 0 on the last frame.
-				float num = GetComponent<SpriteRenderer>().color.a - Time.deltaTime / 2;
 				Color color = GetComponent<SpriteRenderer>().color;
-				float num2;
-				color.a = num2 = num;
-				Color color2;
-				GetComponent<SpriteRenderer>().color = color2 = color;
+				color.a -= Time.deltaTime / 2;
+				GetComponent<SpriteRenderer>().color = color;
 			}
 			if (!(GetComponent<SpriteRenderer>().color.a <= 0.35f) && gameOver)
 			{
-				float num3 = GetComponent<SpriteRenderer>().color.a - Time.deltaTime / 2;
-				Color color3 = GetComponent<SpriteRenderer>().color;
-				float num4;
-				color3.a = num4 = num3;
-				Color color4;
-				GetComponent<SpriteRenderer>().color = color4 = color3;
+				Color color = GetComponent<SpriteRenderer>().color;
+				color.a -= Time.deltaTime / 2;
+				GetComponent<SpriteRenderer>().color = color;
 			}
 			// The renderer is turned off once alpha reaches 0 and turned on again if something
 			// raises alpha, except after game over.
@@ -67,12 +58,9 @@ public class flasher : MonoBehaviour
 		}
 		else if (!(GetComponent<SpriteRenderer>().color.a <= 0.25f))
 		{
-			float num5 = GetComponent<SpriteRenderer>().color.a - Time.deltaTime / 2;
-			Color color5 = GetComponent<SpriteRenderer>().color;
-			float num6;
-			color5.a = num6 = num5;
-			Color color6;
-			GetComponent<SpriteRenderer>().color = color6 = color5;
+			Color color = GetComponent<SpriteRenderer>().color;
+			color.a -= Time.deltaTime / 2;
+			GetComponent<SpriteRenderer>().color = color;
 		}
 	}
 	/// <summary>
@@ -81,12 +69,9 @@ public class flasher : MonoBehaviour
 	/// </summary>
 	public virtual void gameOverFlash()
 	{
-		float num = 0.5f;
 		Color color = GetComponent<SpriteRenderer>().color;
-		float num2;
-		color.a = num2 = num;
-		Color color2;
-		GetComponent<SpriteRenderer>().color = color2 = color;
+		color.a = 0.5f;
+		GetComponent<SpriteRenderer>().color = color;
 		GetComponent<SpriteRenderer>().enabled = true;
 		gameOver = true;
 		gameOverText.SetActive(true);

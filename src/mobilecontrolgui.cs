@@ -10,24 +10,18 @@ public class mobilecontrolgui : MonoBehaviour
 	private float lifeCounter;
 	public virtual void Start()
 	{
-		float num = 0.25f;
 		Color color = GetComponent<SpriteRenderer>().color;
-		float num2;
-		color.a = num2 = num;
-		Color color2;
-		GetComponent<SpriteRenderer>().color = color2 = color;
+		color.a = 0.25f;
+		GetComponent<SpriteRenderer>().color = color;
 	}
 	public virtual void Update()
 	{
 		lifeCounter += Time.deltaTime;
 		if (!(lifeCounter <= 1.25f))
 		{
-			float num = GetComponent<SpriteRenderer>().color.a - Time.deltaTime / 2;
 			Color color = GetComponent<SpriteRenderer>().color;
-			float num2;
-			color.a = num2 = num;
-			Color color2;
-			GetComponent<SpriteRenderer>().color = color2 = color;
+			color.a -= Time.deltaTime / 2;
+			GetComponent<SpriteRenderer>().color = color;
 		}
 		if (!(GetComponent<SpriteRenderer>().color.a > 0))
 		{

@@ -36,12 +36,9 @@ public class pause : MonoBehaviour
 					if (!paused)
 					{
 						pause_button.SetActive(false);
-						float num = 0.5f;
 						Color color = flash.GetComponent<SpriteRenderer>().color;
-						float num2;
-						color.a = num2 = num;
-						Color color2;
-						flash.GetComponent<SpriteRenderer>().color = color2 = color;
+						color.a = 0.5f;
+						flash.GetComponent<SpriteRenderer>().color = color;
 						flash.GetComponent<SpriteRenderer>().enabled = true;
 						pause_menu.SetActive(true);
 						pause_menuGUI.SetActive(true);
@@ -121,12 +118,9 @@ public class pause : MonoBehaviour
 				// The same pause steps as the pause button: dim flash to 0.5, show menu, disable
 				// player, freeze time.
 				pause_button.SetActive(false);
-				float num3 = 0.5f;
-				Color color3 = flash.GetComponent<SpriteRenderer>().color;
-				float num4;
-				color3.a = num4 = num3;
-				Color color4;
-				flash.GetComponent<SpriteRenderer>().color = color4 = color3;
+				Color color = flash.GetComponent<SpriteRenderer>().color;
+				color.a = 0.5f;
+				flash.GetComponent<SpriteRenderer>().color = color;
 				flash.GetComponent<SpriteRenderer>().enabled = true;
 				pause_menu.SetActive(true);
 				pause_menuGUI.SetActive(true);
