@@ -36,8 +36,7 @@ public class blue_gameovermenu : MonoBehaviour
 				{
 					replay_button.GetComponent<Animator>().Play("replay_pressed");
 					// Reloading the scene that is already loaded restarts the run from scratch.
-					string text = Application.loadedLevelName;
-					Application.LoadLevel(text);
+					Application.LoadLevel(Application.loadedLevelName);
 				}
 				if (((UnityEngine.Object)guiSelect.HitTest(Input.mousePosition)).name == "homeGUI")
 				{

@@ -58,7 +58,6 @@ public class blue_pause : MonoBehaviour
 				if (((UnityEngine.Object)guiSelect.HitTest(Input.mousePosition)).name == "p_replayGUI")
 				{
 					p_replay_button.GetComponent<Animator>().Play("replay_pressed");
-					string text = Application.loadedLevelName;
 					// Time scale must go back to 1 before loading, because Time.timeScale is not
 					// reset by a scene load and the new run would start frozen.
 					if (paused)
@@ -69,7 +68,7 @@ public class blue_pause : MonoBehaviour
 						Time.timeScale = 1;
 						paused = false;
 					}
-					Application.LoadLevel(text);
+					Application.LoadLevel(Application.loadedLevelName);
 				}
 				if (((UnityEngine.Object)guiSelect.HitTest(Input.mousePosition)).name == "p_homeGUI")
 				{

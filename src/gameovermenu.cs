@@ -25,8 +25,7 @@ public class gameovermenu : MonoBehaviour
 				if (((UnityEngine.Object)guiSelect.HitTest(Input.mousePosition)).name == "replayGUI")
 				{
 					replay_button.GetComponent<Animator>().Play("replay_pressed");
-					string text = Application.loadedLevelName;
-					Application.LoadLevel(text);
+					Application.LoadLevel(Application.loadedLevelName);
 				}
 				if (((UnityEngine.Object)guiSelect.HitTest(Input.mousePosition)).name == "homeGUI")
 				{

@@ -53,7 +53,6 @@ public class pause : MonoBehaviour
 				if (((UnityEngine.Object)guiSelect.HitTest(Input.mousePosition)).name == "p_replayGUI")
 				{
 					p_replay_button.GetComponent<Animator>().Play("replay_pressed");
-					string text = Application.loadedLevelName;
 					if (paused)
 					{
 						pause_button.SetActive(true);
@@ -62,7 +61,7 @@ public class pause : MonoBehaviour
 						Time.timeScale = 1;
 						paused = false;
 					}
-					Application.LoadLevel(text);
+					Application.LoadLevel(Application.loadedLevelName);
 				}
 				if (((UnityEngine.Object)guiSelect.HitTest(Input.mousePosition)).name == "p_homeGUI")
 				{
