@@ -11,14 +11,14 @@ public class highscore : MonoBehaviour
 	}
 	public virtual void Start()
 	{
-		GetComponent<GUIText>().text = Boo.Lang.Runtime.RuntimeServices.op_Addition("RECORD: ", PlayerPrefs.GetFloat("highscore").ToString());
+		GetComponent<GUIText>().text = "RECORD: " + PlayerPrefs.GetFloat("highscore");
 	}
 	/// <summary>
 	/// Called again after the stored record changes, so the label reads PlayerPrefs anew.
 	/// </summary>
 	public virtual void updateScore()
 	{
-		GetComponent<GUIText>().text = Boo.Lang.Runtime.RuntimeServices.op_Addition("RECORD: ", PlayerPrefs.GetFloat("highscore").ToString());
+		GetComponent<GUIText>().text = "RECORD: " + PlayerPrefs.GetFloat("highscore");
 	}
 	public virtual void Main()
 	{
